@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data; 
+using System.Data.SqlClient; 
+using System.Configuration;
+
+namespace _SOLSAREL.creations
+{
+    public partial class animation : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!this.Page.IsPostBack)
+            {
+                displayanimation();
+            }
+        }
+
+        private void displayanimation()
+        {
+            try
+            {
+                using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                {
+                    SqlCommand mycmd = new SqlCommand(" select * from mbschedule where sname = @name order by sshots desc ", mycon);
+                    mycmd.Parameters.AddWithValue("@name", Session["UserID"].ToString());
+                    mycon.Open();
+                    SqlDataAdapter dataAdapter = new SqlDataAdapter(mycmd);
+                    DataTable dataTable = new DataTable();
+                    dataAdapter.Fill(dataTable);
+                    Repeater1.DataSource = dataTable;
+                    Repeater1.DataBind();
+                    mycon.Close();
+                }
+
+            }
+            catch (Exception ex)
+            {
+                Response.Write("<script>alert('Error:')</script>" + ex);
+            }
+
+        }
+
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data; 
+using System.Data.SqlClient; 
+using System.Configuration;
+
+namespace _SOLSAREL.head
+{
+    public partial class magicbok : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            
+        }
+
+        protected void btnSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                {
+                    SqlCommand mycmd = new SqlCommand("select * from mbschedule order by sshots asc ", mycon);
+                    mycon.Open();
+                    SqlDataAdapter dataAdapter = new SqlDataAdapter(mycmd);
+                    DataTable dataTable = new DataTable();
+                    dataAdapter.Fill(dataTable);
+                    Repeater1.DataSource = dataTable;
+                    Repeater1.DataBind();
+                    mycon.Close();
+                }
+
+            }
+            catch (Exception ex)
+            {
+                lblMsg.Text = "Error: " + ex;
+            }
+        }
+
+        protected void btnApprove_Click(object sender, EventArgs e)
+        {
+        }
+
+        protected void btnReject_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

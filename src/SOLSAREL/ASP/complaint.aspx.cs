@@ -1,0 +1,29 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace _SOLSAREL
+{
+    public partial class complaintpage : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            DateTime DateTime = DateTime.UtcNow;
+            var timezoneNow = DateTime.AddHours(5.5);
+            datenow.Text = timezoneNow.ToString("dd-MMM-yyyy HH:mm");
+            string ipAddress1 = String.Empty;
+            ipAddress1 = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+            if (String.IsNullOrEmpty(ipAddress1))
+            {
+                ipAddress1 = Request.ServerVariables["REMOTE_ADDR"];
+            }
+            lblIP.Text = ipAddress1;
+        }
+
+        protected void btnSubmit_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace _SOLSAREL.head
+{
+    public partial class addemp : System.Web.UI.Page
+    {
+        private string dbcall = ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                success.Visible = false;
+            }
+        }
+
+        protected void txtUsername_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection cn = new SqlConnection(dbcall))
+                {
+                    SqlCommand cmd = new SqlCommand("select count(*) from login where username=@username", cn);
+                    cmd.Parameters.AddWithValue("@username", txtUsername.Text);
+                    DataSet ds = new DataSet();
+                    SqlDataAdapter sda = new SqlDataAdapter(cmd);
+                    sda.Fill(ds);
+                    if (ds.Tables[0].Rows.Count > 0)
+                    {
+
+                        if (Convert.ToInt32(ds.Tables[0].Rows[0][0].ToString()) > 0)
+                        {
+                            Label1.ForeColor = Color.Red;
+                            Label1.Text = txtUsername.Text + "  Name Already Exist. Try New One..!!!";
+                            txtUsername.Text = "";
+                        }
+                        else
+                        {
+                            Label1.ForeColor = Color.Green;
+                            Label1.Text = txtUsername.Text + "  Name Available";
+
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write("Error: " + ex);
+            }
+        }
+
+        protected void btnSubmit_Click(object sender, EventArgs e)
+        {
+            
+            try
+            {
+                using (SqlConnection cn = new SqlConnection(dbcall))
+                {
+                    SqlCommand cmd = new SqlCommand("insert into login values(@username,@password,@department)", cn);
+                    cmd.Parameters.AddWithValue("@username", txtUsername.Text);
+                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@department", drpDepartment.SelectedItem.ToString());
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                    cn.Close();
+                    txtUsername.Text = "";
+                    txtPassword.Text = "";
+                    success.Visible = true;
+                    Label1.Text = "";
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write("Error: " + ex);
+            }
+        }
+    }
+}

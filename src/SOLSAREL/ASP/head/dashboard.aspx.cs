@@ -1,0 +1,28 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace _SOLSAREL.head
+{
+    public partial class dashboard : System.Web.UI.Page
+    {
+        private string DBCall = System.Configuration.ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                Label1.Text = Session["UserID"].ToString();
+                datedisplay();
+            }
+        }
+
+        private void datedisplay()
+        {
+            DateTime DateTime = DateTime.UtcNow;
+            var timezoneNow = DateTime.AddHours(5.5);
+            date.Text = timezoneNow.ToString("dd MMM yyyy");
+        }
+    }
+}

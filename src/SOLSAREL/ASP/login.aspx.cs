@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Configuration;
+using System.Data.SqlClient;
+
+namespace _SOLSAREL
+{
+    public partial class login : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void btnSubmit_Click(object sender, EventArgs e)
+        {
+            
+            try
+            {
+                using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                {
+                    SqlCommand cmd = new SqlCommand("select department,username+password from login where username=@UserName and password=@Password", cn);
+                    cmd.Parameters.AddWithValue("@UserName", txtUsername.Text);
+                    cmd.Parameters.AddWithValue("@Password", txtPassword.Text);
+                    SqlDataAdapter sda = new SqlDataAdapter(cmd);
+                    cn.Open();
+                    SqlDataReader dt = cmd.ExecuteReader();
+
+                    if (!dt.HasRows)
+                    {
+                        Label1.Text = "Invalid Details....!!";
+                    }
+                    else
+                    {
+                        dt.Read();
+                        if (dt[0].ToString() == "Creations")
+                        {
+                            Session["UserID"] = txtUsername.Text;
+                            Response.Redirect("creations/dashboard.aspx?a=" + txtUsername.Text);
+                        }
+                        else if (dt[0].ToString() == "Web World")
+                        {
+                            Session["UserID"] = txtUsername.Text;
+                            Response.Redirect("web/dashboard.aspx?a=" + txtUsername.Text);
+                        }
+                        else if (dt[0].ToString() == "Head")
+                        {
+                            Session["UserID"] = txtUsername.Text;
+                            Response.Redirect("head/dashboard.aspx?a=" + txtUsername.Text);
+                        }
+                        else if (dt[0].ToString() == "Admin")
+                        {
+                            Session["UserID"] = txtUsername.Text;
+                            Response.Redirect("admin/dashboard.aspx?a=" + txtUsername.Text);
+                        }
+                        else if (dt[0].ToString() == "Admin Creations")
+                        {
+                            Session["UserID"] = txtUsername.Text;
+                            Response.Redirect("creationsadmin/dashboard.aspx?a=" + txtUsername.Text);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write("Error: " + ex);
+            }
+        }
+    }
+}

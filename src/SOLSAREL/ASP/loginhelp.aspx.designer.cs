@@ -1,0 +1,7 @@
+namespace _SOLSAREL
+{
+    public partial class loginhelp
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

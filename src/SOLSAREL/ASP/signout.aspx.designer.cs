@@ -1,0 +1,11 @@
+namespace _SOLSAREL
+{
+    public partial class signout
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::System.Web.UI.Timer Timer1;
+    }
+}

@@ -1,0 +1,8 @@
+namespace _SOLSAREL.web
+{
+    public partial class dashboard
+    {
+        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.Label date;
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace _SOLSAREL.admin
+{
+    public partial class employeelogin : System.Web.UI.Page
+    {
+        string DBCall = ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                allemp();
+            }
+        }
+
+        private void allemp()
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(DBCall))
+                {
+                    SqlCommand cmd = new SqlCommand("select * from login", con);
+                    con.Open();
+                    SqlDataAdapter ad = new SqlDataAdapter(cmd);
+                    DataTable dt = new DataTable();
+                    ad.Fill(dt);
+                    Repeater1.DataSource = dt;
+                    Repeater1.DataBind();
+                    con.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write(ex);
+            }
+        }
+
+        protected void btnAll_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(DBCall))
+                {
+                    SqlCommand cmd = new SqlCommand("select * from login", con);
+                    con.Open();
+                    SqlDataAdapter ad = new SqlDataAdapter(cmd);
+                    DataTable dt = new DataTable();
+                    ad.Fill(dt);
+                    Repeater1.DataSource = dt;
+                    Repeater1.DataBind();
+                    con.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write(ex);
+            }
+        }
+
+        protected void btnWeb_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(DBCall))
+                {
+                    SqlCommand cmd = new SqlCommand("select * from login where department='Web World'", con);
+                    con.Open();
+                    SqlDataAdapter ad = new SqlDataAdapter(cmd);
+                    DataTable dt = new DataTable();
+                    ad.Fill(dt);
+                    Repeater1.DataSource = dt;
+                    Repeater1.DataBind();
+                    con.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write(ex);
+            }
+        }
+
+        protected void btnCreations_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(DBCall))
+                {
+                    SqlCommand cmd = new SqlCommand("select * from login where department='Creations'", con);
+                    con.Open();
+                    SqlDataAdapter ad = new SqlDataAdapter(cmd);
+                    DataTable dt = new DataTable();
+                    ad.Fill(dt);
+                    Repeater1.DataSource = dt;
+                    Repeater1.DataBind();
+                    con.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write(ex);
+            }
+        }
+
+        protected void btnUpdate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(DBCall))
+                {
+                    string id = txtId.Text;
+                    SqlCommand cmd = new SqlCommand("update login set password=@password where id=@id", con);
+                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@id", txtId.Text);
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    txtId.Text = "";
+                    txtPassword.Text = "";
+                    txtCfmpassword.Text = "";
+                    lblMsg.Text = "Successfully Updated - " + id;
+                    lblMsg.ForeColor = Color.Green;
+
+                }
+
+
+            }
+            catch (Exception ex)
+            {
+                lblMsg.Text = "Error: " + ex;
+                lblMsg.ForeColor = Color.Red;
+
+            }
+
+        }
+    }
+}

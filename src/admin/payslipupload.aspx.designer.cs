@@ -1,0 +1,6 @@
+namespace _SOLSAREL.admin {
+    
+    
+    public partial class payslipupload {
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace _SOLSAREL.creationsadmin
+{
+    public partial class leavestatus : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                displayleavestatus();
+            }
+
+        }
+        private void displayleavestatus()
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                {
+                    SqlCommand cmd = new SqlCommand("select top 30 * from leavedb where username=@username order by leavefrom desc", con);
+                    cmd.Parameters.AddWithValue("@username", Session["UserID"].ToString());
+                    con.Open();
+                    SqlDataAdapter ad = new SqlDataAdapter(cmd);
+                    DataTable dt = new DataTable();
+                    ad.Fill(dt);
+                    Repeater1.DataSource = dt;
+                    Repeater1.DataBind();
+                    con.Close();
+                }
+
+            }
+            catch (Exception ex)
+            {
+                Response.Write("Error" + ex);
+            }
+        }
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace _SOLSAREL.creationsadmin {
+    
+    
+    public partial class profile {
+    }
+}
