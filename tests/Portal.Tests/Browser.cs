@@ -1,0 +1,49 @@
+using System.Net;
+using System.Text.RegularExpressions;
+
+namespace Portal.Tests;
+
+// A user's browser for Web Forms pages: keeps the session cookie, follows redirects,
+// and posts a page back with its hidden state fields, the given fields and the button.
+public sealed class Browser
+{
+    readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer() })
+    {
+        BaseAddress = new Uri(Site.Url),
+        Timeout = TimeSpan.FromMinutes(3),
+    };
+
+    public string Html { get; private set; } = "";
+    public Uri Page { get; private set; } = new(Site.Url);
+
+    public string Get(string path) => Read(http.GetAsync(path).Result);
+
+    // Posts the current page's form: its hidden fields, then the fields given by control ID,
+    // then the button (an ID, or a full control name); a control ID given as eventTarget
+    // posts back as its AutoPostBack does.
+    public string Post(string? button, params (string id, string value)[] fields) => Post(button, null, fields);
+
+    public string Post(string? button, string? eventTarget, params (string id, string value)[] fields)
+    {
+        var form = Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
+            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        foreach (var (id, value) in fields) form[Name(id)] = value;
+        if (eventTarget != null) form["__EVENTTARGET"] = Name(eventTarget);
+        if (button != null) form[button.Contains('$') ? button : Name(button)] = "x";
+        var action = WebUtility.HtmlDecode(Regex.Match(Html, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
+        return Read(http.PostAsync(new Uri(Page, action), new FormUrlEncodedContent(form)).Result);
+    }
+
+    // The full name that the page gives the control with this ID.
+    public string Name(string id) =>
+        Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"") is { Success: true } m
+            ? m.Groups[1].Value : throw new InvalidOperationException(id + " is not on " + Page);
+
+    string Read(HttpResponseMessage response)
+    {
+        Html = response.Content.ReadAsStringAsync().Result;
+        Page = response.RequestMessage!.RequestUri!;
+        if (response.StatusCode != HttpStatusCode.OK) throw new InvalidOperationException(Page + ": " + response.StatusCode + "\n" + Html);
+        return Html;
+    }
+}
