@@ -34,6 +34,16 @@ public sealed class Browser
         return Read(http.PostAsync(new Uri(Page, action), new FormUrlEncodedContent(form)).Result);
     }
 
+    public string SignIn(string user, string password)
+    {
+        Get("login.aspx");
+        return Post("btnSubmit", ("txtUsername", user), ("txtPassword", password));
+    }
+
+    // The text of the element with this control ID.
+    public string Text(string id) =>
+        WebUtility.HtmlDecode(Regex.Match(Html, "id=\"(?:[^\"]*_)?" + Regex.Escape(id) + "\"[^>]*>([^<]*)<").Groups[1].Value);
+
     // The full name that the page gives the control with this ID.
     public string Name(string id) =>
         Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"") is { Success: true } m
