@@ -7,16 +7,13 @@ namespace Portal.Tests;
 // and posts a page back with its hidden state fields, the given fields and the button.
 public sealed class Browser
 {
-    readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer() })
-    {
-        BaseAddress = new Uri(Site.Url),
-        Timeout = TimeSpan.FromMinutes(3),
-    };
+    readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(3) };
 
     public string Html { get; private set; } = "";
     public Uri Page { get; private set; } = new(Site.Url);
 
-    public string Get(string path) => Read(http.GetAsync(path).Result);
+    // Opens a path as a link on the current page does.
+    public string Get(string path) => Read(http.GetAsync(new Uri(Page, path)).Result);
 
     // Posts the current page's form: its hidden fields, then the fields given by control ID,
     // then the button (an ID, or a full control name); a control ID given as eventTarget
@@ -34,11 +31,51 @@ public sealed class Browser
         return Read(http.PostAsync(new Uri(Page, action), new FormUrlEncodedContent(form)).Result);
     }
 
+    public static string Unique(string name) => name + Random.Shared.Next(100000, 999999);
+
+    public static Browser SignedIn(string user, string password)
+    {
+        var browser = new Browser();
+        browser.SignIn(user, password);
+        return browser;
+    }
+
     public string SignIn(string user, string password)
     {
-        Get("login.aspx");
+        Get("/login.aspx");
         return Post("btnSubmit", ("txtUsername", user), ("txtPassword", password));
     }
+
+    // The first account adds an employee on admin/addemp.aspx.
+    public static void AddEmployee(string user, string password, string department)
+    {
+        var admin = SignedIn("admin", "admin123");
+        admin.Get("/admin/addemp.aspx");
+        admin.Post("btnSubmit", ("txtUsername", user), ("txtPassword", password), ("drpDepartment", department));
+    }
+
+    // Fills in the section's applyleave.aspx as a user does: the start date (which posts
+    // back), then the rest, and Apply.
+    public string ApplyLeave(DateTime from, DateTime to, string type, string reason)
+    {
+        Get("applyleave.aspx");
+        Post(null, "leaveFrom", ("leaveFrom", from.ToString("yyyy-MM-dd")));
+        return Post("btnApply", ("leaveFrom", from.ToString("yyyy-MM-dd")), ("leaveTo", to.ToString("yyyy-MM-dd")),
+            ("type", type), ("days", "1"), ("report", "Head"), ("reason", reason));
+    }
+
+    // The cells of each table row that has cells.
+    public List<string[]> Rows() => Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline)
+        .Select(row => Regex.Matches(row.Groups[1].Value, "<td>(.*?)</td>", RegexOptions.Singleline)
+            .Select(cell => WebUtility.HtmlDecode(Regex.Replace(cell.Groups[1].Value, "<[^>]*>", "").Trim())).ToArray())
+        .Where(cells => cells.Length > 0).ToList();
+
+    public string[] Row(string text) => Rows().Single(cells => cells.Contains(text));
+
+    // The full name of the button with this ID in the table row that holds this text.
+    public string ButtonInRow(string text, string id) =>
+        Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline).Select(m => m.Value)
+            .Where(row => row.Contains(">" + text + "<")).Select(row => Regex.Match(row, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).Single();
 
     // The text of the element with this control ID.
     public string Text(string id) =>

@@ -125,12 +125,8 @@ namespace _SOLSAREL.admin
             message.Body = message.Body + "<br><br><b>Reason for Leave:</b> " + reason.Text;
             message.IsBodyHtml = true;
             SmtpClient smtp = new SmtpClient();
-            smtp.Host = "smtp.sendgrid.net";
-            smtp.Port = 25;
-            smtp.EnableSsl = true;
 
             System.Net.NetworkCredential networkCredential = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
-            smtp.UseDefaultCredentials = true;
             smtp.Credentials = networkCredential;
             smtp.Send(message);
         }

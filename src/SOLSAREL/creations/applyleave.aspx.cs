@@ -129,11 +129,7 @@ namespace _SOLSAREL.creations
             mail.IsBodyHtml = true;
 
             SmtpClient smtp = new SmtpClient();
-            smtp.Host = "smtp.sendgrid.net";
-            smtp.Port = 25;
-            smtp.EnableSsl = true;
             NetworkCredential NetworkCred = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
-            smtp.UseDefaultCredentials = true;
             smtp.Credentials = NetworkCred;
             smtp.Send(mail);
         }

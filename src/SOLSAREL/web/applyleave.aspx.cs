@@ -115,11 +115,7 @@ namespace _SOLSAREL.web
             mm.Body = mm.Body + "<br><br><b>Reason for Leave:</b> " + reason.Text;
             mm.IsBodyHtml = true;
             SmtpClient smtp = new SmtpClient();
-            smtp.Host = "smtp.sendgrid.net";
-            smtp.Port = 25;
-            smtp.EnableSsl = true;
             NetworkCredential NetworkCred = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD"); 
-            smtp.UseDefaultCredentials = true;
             smtp.Credentials = NetworkCred;
             smtp.Send(mm);
         }

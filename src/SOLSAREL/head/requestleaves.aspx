@@ -1,0 +1,15 @@
+<%@ Page Title="Leave Requests" Language="C#" MasterPageFile="~/head/Head.Master" AutoEventWireup="true" CodeBehind="requestleaves.aspx.cs" Inherits="_SOLSAREL.head.requestleaves" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h2>Leave Requests</h2>
+    <form id="form1" runat="server">
+        <asp:Repeater ID="Repeater1" runat="server">
+            <HeaderTemplate><table border="1"><tr><th>ID</th><th>Employee</th><th>From</th><th>To</th><th>Type</th><th>Days</th><th>Reason</th><th>Report To</th><th>Applied On</th><th></th></tr></HeaderTemplate>
+            <ItemTemplate><tr><td><%# Eval("id") %></td><td><%# Eval("username") %></td><td><%# Eval("leavefrom", "{0:dd-MMM-yyyy}") %></td><td><%# Eval("leaveto", "{0:dd-MMM-yyyy}") %></td><td><%# Eval("leavetype") %></td><td><%# Eval("days") %></td><td><%# Eval("reason") %></td><td><%# Eval("report") %></td><td><%# Eval("applyon", "{0:dd-MMM-yyyy HH:mm}") %></td>
+                <td><asp:Button ID="btnApprove" runat="server" Text="Approve" CommandArgument='<%# Eval("id") %>' OnClick="btnApprove_Click" />
+                    <asp:Button ID="btnCancel" runat="server" Text="Cancel" CommandArgument='<%# Eval("id") %>' OnClick="btnCancel_Click" /></td></tr></ItemTemplate>
+            <FooterTemplate></table></FooterTemplate>
+        </asp:Repeater>
+    </form>
+</asp:Content>
