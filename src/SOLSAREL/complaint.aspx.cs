@@ -2,6 +2,8 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using System.Configuration;
+using System.Data.SqlClient;
 
 namespace _SOLSAREL
 {
@@ -23,7 +25,23 @@ namespace _SOLSAREL
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                {
+                    SqlCommand cmd = new SqlCommand("insert into complaintbox values(@applyon,@message)", cn);
+                    cmd.Parameters.AddWithValue("@applyon", datenow.Text);
+                    cmd.Parameters.AddWithValue("@message", message.Text);
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                    cn.Close();
+                    message.Text = "";
+                }
+            }
+            catch (Exception ex)
+            {
+                Response.Write("Error: " + ex);
+            }
         }
     }
 }

@@ -9,8 +9,21 @@ public class StaticPagesTests
         var browser = new Browser();
         Assert.Contains("txtPassword", browser.Get("/login.aspx"));
         Assert.Contains("Login Help", browser.Get("/loginhelp.aspx"));
-        browser.SignIn("admin", "admin123");
-        foreach (var (page, text) in new[] { ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("payslipupload", "Payslip"), ("webworldemployees", "Web World team") })
-            Assert.Contains(text, browser.Get("/admin/" + page + ".aspx"));
+        Open("Admin", "admin", ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("payslipupload", "Payslip"), ("webworldemployees", "Web World team"));
+        Open("Head", "head", ("holidaylist", "Christmas"));
+    }
+
+    // An employee of the department signs in and opens the section's pages.
+    static void Open(string department, string folder, params (string Page, string Text)[] pages)
+    {
+        var name = Browser.Unique("staff");
+        Browser.AddEmployee(name, "pw1", department);
+        var browser = Browser.SignedIn(name, "pw1");
+        foreach (var (page, text) in pages)
+        {
+            browser.Get($"/{folder}/{page}.aspx");
+            Assert.Equal(name, browser.Text("userName"));
+            Assert.Contains(text, browser.Html);
+        }
     }
 }

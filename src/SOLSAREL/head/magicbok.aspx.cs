@@ -41,11 +41,33 @@ namespace _SOLSAREL.head
 
         protected void btnApprove_Click(object sender, EventArgs e)
         {
+            updateapproval(((Button)sender).CommandArgument, "Approved");
         }
 
         protected void btnReject_Click(object sender, EventArgs e)
         {
+            updateapproval(((Button)sender).CommandArgument, "Rejected");
+        }
 
+        private void updateapproval(string id, string approval)
+        {
+            try
+            {
+                using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                {
+                    SqlCommand mycmd = new SqlCommand("update mbschedule set approval2=@approval where id=@id", mycon);
+                    mycmd.Parameters.AddWithValue("@approval", approval);
+                    mycmd.Parameters.AddWithValue("@id", Convert.ToInt32(id));
+                    mycon.Open();
+                    mycmd.ExecuteNonQuery();
+                    mycon.Close();
+                }
+                btnSearch_Click(this, EventArgs.Empty);
+            }
+            catch (Exception ex)
+            {
+                lblMsg.Text = "Error: " + ex;
+            }
         }
     }
 }

@@ -1,0 +1,17 @@
+<%@ Page Title="Magic Book" Language="C#" MasterPageFile="~/head/Head.Master" AutoEventWireup="true" CodeBehind="magicbok.aspx.cs" Inherits="_SOLSAREL.head.magicbok" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h2>Magic Book</h2>
+    <form id="form1" runat="server">
+        <p><asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" /></p>
+        <p><asp:Label ID="lblMsg" runat="server"></asp:Label></p>
+        <asp:Repeater ID="Repeater1" runat="server">
+            <HeaderTemplate><table border="1"><tr><th>ID</th><th>Animator</th><th>Date</th><th>Shot</th><th>Scene</th><th>Frames</th><th>Status</th><th>Started On</th><th>Completed On</th><th>Approval 1</th><th>Note</th><th>Approval 2</th><th></th></tr></HeaderTemplate>
+            <ItemTemplate><tr><td><%# Eval("id") %></td><td><%# Eval("sname") %></td><td><%# Eval("sdate", "{0:dd-MMM-yyyy}") %></td><td><%# Eval("sshots") %></td><td><%# Eval("sscene") %></td><td><%# Eval("sframes") %></td><td><%# Eval("shotstatus") %></td><td><%# Eval("startedon") %></td><td><%# Eval("completedon") %></td><td><%# Eval("approval1") %></td><td><%# Eval("note") %></td><td><%# Eval("approval2") %></td>
+                <td><asp:Button ID="btnApprove" runat="server" Text="Approve" CommandArgument='<%# Eval("id") %>' OnClick="btnApprove_Click" />
+                    <asp:Button ID="btnReject" runat="server" Text="Reject" CommandArgument='<%# Eval("id") %>' OnClick="btnReject_Click" /></td></tr></ItemTemplate>
+            <FooterTemplate></table></FooterTemplate>
+        </asp:Repeater>
+    </form>
+</asp:Content>
