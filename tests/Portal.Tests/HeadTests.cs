@@ -61,6 +61,22 @@ public class HeadTests
     }
 
     [Fact]
+    public void MagicBookApprovesAndRejectsShots()
+    {
+        var (animator, admin) = CreationsTests.Team();
+        var approved = CreationsTests.AddShot(admin, animator);
+        var rejected = CreationsTests.AddShot(admin, animator);
+        var head = NewHead();
+        head.Get("magicbok.aspx");
+        head.Post("btnSearch");
+        Assert.Equal("Nil", head.Row(approved)[11]);
+        head.Post(head.ButtonInRow(approved, "btnApprove"));
+        head.Post(head.ButtonInRow(rejected, "btnReject"));
+        Assert.Equal("Approved", head.Row(approved)[11]);
+        Assert.Equal("Rejected", head.Row(rejected)[11]);
+    }
+
+    [Fact]
     public void HeadAddsAnEmployeeWhoSignsIn()
     {
         var name = Browser.Unique("clerk");

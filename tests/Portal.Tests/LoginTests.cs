@@ -21,4 +21,17 @@ public class LoginTests
         Assert.Equal("/login.aspx", browser.Page.AbsolutePath);
         Assert.Equal("Invalid Details....!!", browser.Text("Label1"));
     }
+
+    [Theory]
+    [InlineData("Head", "head")]
+    [InlineData("Creations", "creations")]
+    public void DepartmentDashboardShowsTheNameAndDate(string department, string folder)
+    {
+        var name = Browser.Unique("staff");
+        Browser.AddEmployee(name, "pw1", department);
+        var browser = Browser.SignedIn(name, "pw1");
+        Assert.Equal($"/{folder}/dashboard.aspx", browser.Page.AbsolutePath);
+        Assert.Equal(name, browser.Text("Label1"));
+        Assert.Equal(DateTime.UtcNow.AddHours(5.5).ToString("dd MMM yyyy"), browser.Text("date"));
+    }
 }

@@ -11,6 +11,8 @@ public class StaticPagesTests
         Assert.Contains("Login Help", browser.Get("/loginhelp.aspx"));
         Open("Admin", "admin", ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("payslipupload", "Payslip"), ("webworldemployees", "Web World team"));
         Open("Head", "head", ("holidaylist", "Christmas"));
+        Open("Creations", "creations", ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("profile", "profile details"));
+        Open("Admin Creations", "creationsadmin", ("dashboard", "work schedule"), ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("profile", "profile details"));
     }
 
     // An employee of the department signs in and opens the section's pages.
