@@ -25,6 +25,7 @@ public class LoginTests
     [Theory]
     [InlineData("Head", "head")]
     [InlineData("Creations", "creations")]
+    [InlineData("Web World", "web")]
     public void DepartmentDashboardShowsTheNameAndDate(string department, string folder)
     {
         var name = Browser.Unique("staff");

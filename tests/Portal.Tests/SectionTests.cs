@@ -8,6 +8,7 @@ public class SectionTests(Site site)
     [Theory]
     [InlineData("Creations", "creations")]
     [InlineData("Admin Creations", "creationsadmin")]
+    [InlineData("Web World", "web")]
     public void LeaveGoesFromApplyThroughTheHeadsApprovalToStatus(string department, string folder)
     {
         var name = Browser.Unique("staff");
@@ -31,6 +32,7 @@ public class SectionTests(Site site)
     [Theory]
     [InlineData("Creations", "creations")]
     [InlineData("Admin Creations", "creationsadmin")]
+    [InlineData("Web World", "web")]
     public void ChangedPasswordSignsIn(string department, string folder)
     {
         var name = Browser.Unique("staff");

@@ -13,6 +13,7 @@ public class StaticPagesTests
         Open("Head", "head", ("holidaylist", "Christmas"));
         Open("Creations", "creations", ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("profile", "profile details"));
         Open("Admin Creations", "creationsadmin", ("dashboard", "work schedule"), ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("profile", "profile details"));
+        Open("Web World", "web", ("holidaylist", "Christmas"), ("payslipdownload", "Payslip"), ("profile", "profile details"));
     }
 
     // An employee of the department signs in and opens the section's pages.
