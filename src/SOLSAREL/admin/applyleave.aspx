@@ -6,13 +6,13 @@
     <form id="leaveform" runat="server">
         <p>Employee: <asp:Label ID="username" runat="server"></asp:Label></p>
         <p>
-            Leave From<br />
-            <asp:TextBox ID="leaveFrom" runat="server" TextMode="Date" AutoPostBack="true" OnTextChanged="leaveFrom_TextChanged"></asp:TextBox>
+            Leave From (yyyy-mm-dd)<br />
+            <asp:TextBox ID="leaveFrom" runat="server" AutoPostBack="true" OnTextChanged="leaveFrom_TextChanged"></asp:TextBox>
             <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="leaveFrom" ErrorMessage="Enter the first day" ForeColor="Red"></asp:RequiredFieldValidator>
         </p>
         <p>
-            Leave To<br />
-            <asp:TextBox ID="leaveTo" runat="server" TextMode="Date"></asp:TextBox>
+            Leave To (yyyy-mm-dd)<br />
+            <asp:TextBox ID="leaveTo" runat="server"></asp:TextBox>
             <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="leaveTo" ErrorMessage="Enter the last day" ForeColor="Red"></asp:RequiredFieldValidator>
         </p>
         <p>

@@ -19,8 +19,8 @@
             <asp:Label ID="Label1" runat="server"></asp:Label>
         </p>
         <p>
-            Date<br />
-            <asp:TextBox ID="txtDate" runat="server" TextMode="Date"></asp:TextBox>
+            Date (yyyy-mm-dd)<br />
+            <asp:TextBox ID="txtDate" runat="server"></asp:TextBox>
             <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtDate" ErrorMessage="Enter the date" ForeColor="Red"></asp:RequiredFieldValidator>
         </p>
         <p><asp:Button ID="btnSubmit" runat="server" Text="Submit" OnClick="btnSubmit_Click" /></p>
