@@ -62,11 +62,11 @@ public class CreationsTests
         var id = admin.Row(shot)[0];
         admin.Get("updateworkschedule.aspx?ID=" + id);
         Assert.Equal(animator, admin.Text("lblName"));
-        admin.Post("btnUpdate", ("txtshot", shot + "b"), ("txtScene", "Nil"), ("txtFrames", "240"), ("txtStatus", "Done"), ("txtFrom", "2 Jan"),
+        admin.Post("btnUpdate", ("txtshot", shot + "b"), ("txtScene", "Scene 12"), ("txtFrames", "240"), ("txtStatus", "Done"), ("txtFrom", "2 Jan"),
             ("txtTo", "9 Jan"), ("txtApp1", "OK"), ("txtNote", "Retimed"), ("txtApp2", "Nil"));
         Assert.Equal("Updated Successfully", admin.Text("lblmsg"));
         admin.Get("allworkschedule.aspx");
-        Assert.Equal([shot + "b", "Nil", "240", "Done", "2 Jan", "9 Jan", "OK", "Retimed", "Nil"], admin.Row(id)[3..12]);
+        Assert.Equal([shot + "b", "Scene 12", "240", "Done", "2 Jan", "9 Jan", "OK", "Retimed", "Nil"], admin.Row(id)[3..12]);
 
         admin.Get("deleteschedule.aspx?ID=" + id);
         Assert.Equal("/creationsadmin/allworkschedule.aspx", admin.Page.AbsolutePath);

@@ -56,8 +56,9 @@ namespace _SOLSAREL.creationsadmin
             {
                 using (SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
-                    SqlCommand cmd = new SqlCommand("update mbschedule set  sshots=@shot, sframes = @frames, shotstatus=@status, startedon = @from, completedon=@to, approval1 = @app1, note= @note, approval2 = @app2 where ID =" + ID, con);
+                    SqlCommand cmd = new SqlCommand("update mbschedule set  sshots=@shot, sscene=@scene, sframes = @frames, shotstatus=@status, startedon = @from, completedon=@to, approval1 = @app1, note= @note, approval2 = @app2 where ID =" + ID, con);
                     cmd.Parameters.AddWithValue("@shot", txtshot.Text);
+                    cmd.Parameters.AddWithValue("@scene", txtScene.Text);
                     cmd.Parameters.AddWithValue("@frames", txtFrames.Text);
                     cmd.Parameters.AddWithValue("@status", txtStatus.Text);
                     cmd.Parameters.AddWithValue("@from", txtFrom.Text);
