@@ -22,20 +22,18 @@ namespace _SOLSAREL
             {
                 using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
-                    SqlCommand cmd = new SqlCommand("select department,username+password from login where username=@UserName and password=@Password", cn);
+                    SqlCommand cmd = new SqlCommand("select department,password from login where username=@UserName", cn);
                     cmd.Parameters.AddWithValue("@UserName", txtUsername.Text);
-                    cmd.Parameters.AddWithValue("@Password", txtPassword.Text);
                     SqlDataAdapter sda = new SqlDataAdapter(cmd);
                     cn.Open();
                     SqlDataReader dt = cmd.ExecuteReader();
 
-                    if (!dt.HasRows)
+                    if (!dt.Read() || !PasswordHash.Verify(txtPassword.Text, dt[1].ToString()))
                     {
                         Label1.Text = "Invalid Details....!!";
                     }
                     else
                     {
-                        dt.Read();
                         if (dt[0].ToString() == "Creations")
                         {
                             Session["UserID"] = txtUsername.Text;

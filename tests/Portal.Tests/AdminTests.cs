@@ -7,16 +7,18 @@ public class AdminTests(Site site)
     public void AddedEmployeeSignsInToItsDepartment_TakenNameIsRefused()
     {
         var name = Browser.Unique("lead");
+        var password = Browser.Unique("secret");
         var admin = Browser.SignedIn("admin", "admin123");
         admin.Get("addemp.aspx");
         admin.Post(null, "txtUsername", ("txtUsername", name));
         Assert.Equal(name + "  Name Available", admin.Text("Label1"));
-        admin.Post("btnSubmit", ("txtUsername", name), ("txtPassword", "pw1"), ("drpDepartment", "Head"));
+        admin.Post("btnSubmit", ("txtUsername", name), ("txtPassword", password), ("drpDepartment", "Head"));
         Assert.Contains("Employee login created", admin.Text("success"));
+        Assert.DoesNotContain(password, site.Log("portal.db"));
 
         admin.Post(null, "txtUsername", ("txtUsername", name));
         Assert.Equal(name + "  Name Already Exist. Try New One..!!!", admin.Text("Label1"));
-        var employee = Browser.SignedIn(name, "pw1");
+        var employee = Browser.SignedIn(name, password);
         Assert.Equal("/head/dashboard.aspx", employee.Page.AbsolutePath);
     }
 
@@ -38,10 +40,12 @@ public class AdminTests(Site site)
         admin.Post("btnAll");
         var id = admin.Row(lead)[0];
 
-        admin.Post("btnUpdate", ("txtId", id), ("txtPassword", "pw2"), ("txtCfmpassword", "pw2"));
+        var password = Browser.Unique("secret");
+        admin.Post("btnUpdate", ("txtId", id), ("txtPassword", password), ("txtCfmpassword", password));
         Assert.Equal("Successfully Updated - " + id, admin.Text("lblMsg"));
+        Assert.DoesNotContain(password, site.Log("portal.db"));
         Assert.Equal("/login.aspx", Browser.SignedIn(lead, "pw1").Page.AbsolutePath);
-        Assert.Equal("/head/dashboard.aspx", Browser.SignedIn(lead, "pw2").Page.AbsolutePath);
+        Assert.Equal("/head/dashboard.aspx", Browser.SignedIn(lead, password).Page.AbsolutePath);
     }
 
     [Fact]
@@ -109,11 +113,13 @@ public class AdminTests(Site site)
         var name = Browser.Unique("clerk");
         Browser.AddEmployee(name, "pw1", "Admin");
         var clerk = Browser.SignedIn(name, "pw1");
+        var password = Browser.Unique("secret");
         clerk.Get("changepassword.aspx");
         Assert.Equal("", clerk.Text("success"));
-        clerk.Post("btnSubmit", ("txtPassword", "pw2"), ("txtCpassword", "pw2"));
+        clerk.Post("btnSubmit", ("txtPassword", password), ("txtCpassword", password));
         Assert.Contains("Password changed", clerk.Text("success"));
+        Assert.DoesNotContain(password, site.Log("portal.db"));
         Assert.Equal("/login.aspx", Browser.SignedIn(name, "pw1").Page.AbsolutePath);
-        Assert.Equal("/admin/dashboard.aspx", Browser.SignedIn(name, "pw2").Page.AbsolutePath);
+        Assert.Equal("/admin/dashboard.aspx", Browser.SignedIn(name, password).Page.AbsolutePath);
     }
 }

@@ -1,7 +1,7 @@
 namespace Portal.Tests;
 
 [Collection("site")]
-public class HeadTests
+public class HeadTests(Site site)
 {
     static Browser NewHead()
     {
@@ -84,9 +84,11 @@ public class HeadTests
         head.Get("addemp.aspx");
         head.Post(null, "txtUsername", ("txtUsername", "admin"));
         Assert.Equal("admin  Name Already Exist. Try New One..!!!", head.Text("Label1"));
-        head.Post("btnSubmit", ("txtUsername", name), ("txtPassword", "pw1"), ("drpDepartment", "Admin"));
+        var password = Browser.Unique("secret");
+        head.Post("btnSubmit", ("txtUsername", name), ("txtPassword", password), ("drpDepartment", "Admin"));
         Assert.Contains("Employee login created", head.Text("success"));
-        Assert.Equal("/admin/dashboard.aspx", Browser.SignedIn(name, "pw1").Page.AbsolutePath);
+        Assert.DoesNotContain(password, site.Log("portal.db"));
+        Assert.Equal("/admin/dashboard.aspx", Browser.SignedIn(name, password).Page.AbsolutePath);
     }
 
     [Fact]
@@ -96,9 +98,11 @@ public class HeadTests
         Browser.AddEmployee(name, "pw1", "Admin");
         var head = NewHead();
         head.Get("employeelogin.aspx");
-        head.Post("btnUpdate", ("txtId", head.Row(name)[0]), ("txtPassword", "pw2"), ("txtCfmpassword", "pw2"));
+        var password = Browser.Unique("secret");
+        head.Post("btnUpdate", ("txtId", head.Row(name)[0]), ("txtPassword", password), ("txtCfmpassword", password));
         Assert.StartsWith("Successfully Updated - ", head.Text("lblMsg"));
-        Assert.Equal("/admin/dashboard.aspx", Browser.SignedIn(name, "pw2").Page.AbsolutePath);
+        Assert.DoesNotContain(password, site.Log("portal.db"));
+        Assert.Equal("/admin/dashboard.aspx", Browser.SignedIn(name, password).Page.AbsolutePath);
     }
 
     [Fact]
@@ -107,9 +111,11 @@ public class HeadTests
         var head = NewHead();
         var name = head.Text("Label1");
         head.Get("changepassword.aspx");
-        head.Post("btnSubmit", ("txtPassword", "pw2"), ("txtCpassword", "pw2"));
+        var password = Browser.Unique("secret");
+        head.Post("btnSubmit", ("txtPassword", password), ("txtCpassword", password));
         Assert.Contains("Password changed", head.Text("success"));
-        Assert.Equal("/head/dashboard.aspx", Browser.SignedIn(name, "pw2").Page.AbsolutePath);
+        Assert.DoesNotContain(password, site.Log("portal.db"));
+        Assert.Equal("/head/dashboard.aspx", Browser.SignedIn(name, password).Page.AbsolutePath);
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 namespace Portal.Tests;
 
 [Collection("site")]
-public class LoginTests
+public class LoginTests(Site site)
 {
     [Fact]
     public void FirstAccountSignsInToTheAdminDashboard()
@@ -11,6 +11,7 @@ public class LoginTests
         Assert.Equal("/admin/dashboard.aspx", browser.Page.AbsolutePath);
         Assert.Equal("admin", browser.Text("Label1"));
         Assert.Equal("admin", browser.Text("userName"));
+        Assert.DoesNotContain("admin123", site.Log("portal.db"));
     }
 
     [Fact]

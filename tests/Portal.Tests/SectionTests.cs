@@ -38,10 +38,12 @@ public class SectionTests(Site site)
         var name = Browser.Unique("staff");
         Browser.AddEmployee(name, "pw1", department);
         var employee = Browser.SignedIn(name, "pw1");
+        var password = Browser.Unique("secret");
         employee.Get($"/{folder}/changepassword.aspx");
-        employee.Post("btnSubmit", ("txtPassword", "pw2"), ("txtCpassword", "pw2"));
+        employee.Post("btnSubmit", ("txtPassword", password), ("txtCpassword", password));
         Assert.Contains("Password changed", employee.Text("success"));
+        Assert.DoesNotContain(password, site.Log("portal.db"));
         Assert.Equal("/login.aspx", Browser.SignedIn(name, "pw1").Page.AbsolutePath);
-        Assert.Equal($"/{folder}/dashboard.aspx", Browser.SignedIn(name, "pw2").Page.AbsolutePath);
+        Assert.Equal($"/{folder}/dashboard.aspx", Browser.SignedIn(name, password).Page.AbsolutePath);
     }
 }

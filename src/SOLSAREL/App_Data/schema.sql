@@ -3,7 +3,7 @@
 create table login (
     id int identity(1,1) primary key,
     username nvarchar(50) not null,
-    password nvarchar(50) not null,
+    password nvarchar(100) not null,
     department nvarchar(50) not null
 );
 
@@ -42,4 +42,5 @@ create table complaintbox (
 );
 
 -- The first account, so that someone can sign in and add the others: change its password.
-insert into login values('admin', 'admin123', 'Admin');
+-- Passwords are stored as their salted hashes (PasswordHash.cs); this one is admin123's.
+insert into login values('admin', 'pbkdf2$100000$OMmdMq1h+JkF2zf/Zqih5Q==$66dSqdtmmzuV2JdqbBId0oqc7dYFUftuEdS170kRyJs=', 'Admin');

@@ -63,7 +63,7 @@ namespace _SOLSAREL.admin
                 {
                     SqlCommand cmd = new SqlCommand("insert into login values(@username,@password,@department)", con);
                     cmd.Parameters.AddWithValue("@username", txtUsername.Text);
-                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@department", drpDepartment.SelectedItem.ToString());
                     con.Open();
                     cmd.ExecuteNonQuery();

@@ -24,7 +24,7 @@ namespace _SOLSAREL.admin
                 using (SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand cmd = new SqlCommand("update login set password=@password where username=@username", con);
-                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@username", Session["UserID"].ToString());
                     con.Open();
                     cmd.ExecuteNonQuery();

@@ -117,7 +117,7 @@ namespace _SOLSAREL.admin
                 {
                     string id = txtId.Text;
                     SqlCommand cmd = new SqlCommand("update login set password=@password where id=@id", con);
-                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@id", txtId.Text);
                     con.Open();
                     cmd.ExecuteNonQuery();

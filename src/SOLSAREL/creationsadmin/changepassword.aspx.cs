@@ -24,7 +24,7 @@ namespace _SOLSAREL.creationsadmin
                 using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand mycmd = new SqlCommand("update login set password=@password where username=@username", mycon);
-                    mycmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    mycmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     mycmd.Parameters.AddWithValue("@username", Session["UserID"].ToString());
                     mycon.Open();
                     mycmd.ExecuteNonQuery();

@@ -66,7 +66,7 @@ namespace _SOLSAREL.head
                 {
                     SqlCommand cmd = new SqlCommand("insert into login values(@username,@password,@department)", cn);
                     cmd.Parameters.AddWithValue("@username", txtUsername.Text);
-                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@department", drpDepartment.SelectedItem.ToString());
                     cn.Open();
                     cmd.ExecuteNonQuery();

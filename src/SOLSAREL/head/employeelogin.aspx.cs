@@ -117,7 +117,7 @@ namespace _SOLSAREL.head
                 using (SqlConnection cn = new SqlConnection(DBCall))
                 {
                     SqlCommand cmd = new SqlCommand("update login set password=@password where id=@id", cn);
-                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@id", txtId.Text);
                     cn.Open();
                     cmd.ExecuteNonQuery();

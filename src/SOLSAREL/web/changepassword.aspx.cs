@@ -24,7 +24,7 @@ namespace _SOLSAREL.web
                 using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand cmd = new SqlCommand("update login set password=@password where username=@username", cn);
-                    cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                    cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@username",Session["UserID"].ToString());
                     cn.Open();
                     cmd.ExecuteNonQuery();
