@@ -64,7 +64,8 @@ namespace _SOLSAREL
             }
             catch (Exception ex)
             {
-                Response.Write("Error: " + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
     }

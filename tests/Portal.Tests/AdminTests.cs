@@ -79,6 +79,8 @@ public class AdminTests(Site site)
         clerk.Post(null, "leaveFrom", ("leaveFrom", DateTime.Today.ToString("yyyy-MM-dd")));
         Assert.Equal("Your leave will consider as LOWP (Loss of Pay).", clerk.Text("lblmsg"));
         Assert.Matches("<select [^>]*id=\"[^\"]*_type\" (class=\"aspNetDisabled\"|disabled)", clerk.Html);
+        clerk.Post(null, "leaveFrom", ("leaveFrom", "next Monday"));
+        Assert.Equal("Error", clerk.Text("lblmsg"));
 
         clerk.ApplyLeave(DateTime.Today, DateTime.Today, "Sick Leave", "Fever");
         Assert.Equal("LOWP", clerk.Row("Fever")[2]);

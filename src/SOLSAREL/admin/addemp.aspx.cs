@@ -51,7 +51,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write("Error: " + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -76,7 +77,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write("Error: " + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
     }

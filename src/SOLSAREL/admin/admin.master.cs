@@ -42,7 +42,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                this.Response.Write(ex);
+                ErrorLog.Write(ex);
+                this.Response.Write("Error");
             }
         }
     }

@@ -52,7 +52,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                lblmsg.Text = "Error" + ex;
+                ErrorLog.Write(ex);
+                lblmsg.Text = "Error";
             }
         }
 
@@ -108,7 +109,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write("<script>alert('Error')</script>" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("<script>alert('Error')</script>");
             }
         }
 

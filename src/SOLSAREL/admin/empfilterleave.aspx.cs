@@ -40,7 +40,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: " + ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
             }
         }
     }

@@ -39,7 +39,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -61,7 +62,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -83,7 +85,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -105,7 +108,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -134,7 +138,8 @@ namespace _SOLSAREL.admin
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: " + ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
                 lblMsg.ForeColor = Color.Red;
 
             }

@@ -42,7 +42,8 @@ namespace _SOLSAREL.creations
             }
             catch (Exception ex)
             {
-                Response.Write("<script>alert('Error:')</script>" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("<script>alert('Error:')</script>");
             }
         }
     }

@@ -39,7 +39,8 @@ namespace _SOLSAREL.creations
             }
             catch (Exception ex)
             {
-                Response.Write("Error" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
     }

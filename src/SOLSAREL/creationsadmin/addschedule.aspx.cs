@@ -79,7 +79,8 @@ namespace _SOLSAREL.creationsadmin
             catch (Exception ex)
             {
 
-                lblmessage.Text = "Error:"+ex;
+                ErrorLog.Write(ex);
+                lblmessage.Text = "Error";
                 lblmessage.ForeColor = System.Drawing.Color.Red;
             }
         }

@@ -38,7 +38,8 @@ namespace _SOLSAREL.creationsadmin
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: " + ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
             }
         }
 
@@ -62,7 +63,8 @@ namespace _SOLSAREL.creationsadmin
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: " + ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
             }
         }
     }

@@ -56,7 +56,8 @@ namespace _SOLSAREL.creationsadmin
             catch (Exception ex)
             {
 
-                lblmsg.Text ="Error" + ex;
+                ErrorLog.Write(ex);
+                lblmsg.Text = "Error";
             }
         }
 
@@ -113,7 +114,8 @@ namespace _SOLSAREL.creationsadmin
             }
             catch (Exception ex)
             {
-                Response.Write("<script>alert('Error')</script>" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("<script>alert('Error')</script>");
             }
         }
         private void leavenotify()

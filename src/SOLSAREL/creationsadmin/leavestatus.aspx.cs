@@ -39,7 +39,8 @@ namespace _SOLSAREL.creationsadmin
             }
             catch (Exception ex)
             {
-                Response.Write("Error" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 

@@ -75,7 +75,8 @@ namespace _SOLSAREL.creationsadmin
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
 
         }

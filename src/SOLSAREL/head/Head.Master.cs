@@ -44,7 +44,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
     }

@@ -53,7 +53,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write("Error: " + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -79,7 +80,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write("Error: " + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
     }

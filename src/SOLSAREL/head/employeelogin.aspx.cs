@@ -40,7 +40,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -62,7 +63,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -84,7 +86,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -106,7 +109,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write(ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 
@@ -132,7 +136,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: "+ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
                 lblMsg.ForeColor = Color.Red;
             }
         }

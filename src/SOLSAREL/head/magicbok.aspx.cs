@@ -35,7 +35,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: " + ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
             }
         }
 
@@ -66,7 +67,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                lblMsg.Text = "Error: " + ex;
+                ErrorLog.Write(ex);
+                lblMsg.Text = "Error";
             }
         }
     }

@@ -41,7 +41,8 @@ namespace _SOLSAREL.head
             }
             catch (Exception ex)
             {
-                Response.Write("Error" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
 

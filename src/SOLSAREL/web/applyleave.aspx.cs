@@ -49,7 +49,8 @@ namespace _SOLSAREL.web
             }
             catch (Exception ex)
             {
-                lblmsg.Text = "Error" + ex;
+                ErrorLog.Write(ex);
+                lblmsg.Text = "Error";
             }
         }
 
@@ -100,7 +101,8 @@ namespace _SOLSAREL.web
             catch (Exception ex)
             {
                 
-                Response.Write("<script>alert('Error')</script>"+ex);
+                ErrorLog.Write(ex);
+                Response.Write("<script>alert('Error')</script>");
             }
         }
 

@@ -36,7 +36,8 @@ namespace _SOLSAREL.web
             }
             catch (Exception ex)
             {
-                Response.Write("<script>alert('Error:')</script>"+ex);
+                ErrorLog.Write(ex);
+                Response.Write("<script>alert('Error:')</script>");
             }
         }
     }

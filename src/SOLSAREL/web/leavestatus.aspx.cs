@@ -38,7 +38,8 @@ namespace _SOLSAREL.web
             }
             catch (Exception ex)
             {
-                Response.Write("Error" + ex);
+                ErrorLog.Write(ex);
+                Response.Write("Error");
             }
         }
     }
