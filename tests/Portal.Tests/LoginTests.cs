@@ -35,5 +35,8 @@ public class LoginTests(Site site)
         Assert.Equal($"/{folder}/dashboard.aspx", browser.Page.AbsolutePath);
         Assert.Equal(name, browser.Text("Label1"));
         Assert.Equal(DateTime.UtcNow.AddHours(5.5).ToString("dd MMM yyyy"), browser.Text("date"));
+        var signedOut = new Browser();
+        signedOut.Get($"/{folder}/dashboard.aspx");
+        Assert.Equal("/login.aspx", signedOut.Page.AbsolutePath);
     }
 }

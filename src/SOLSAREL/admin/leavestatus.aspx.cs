@@ -26,7 +26,7 @@ namespace _SOLSAREL.admin
                 using (SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand cmd = new SqlCommand("select top 30 * from leavedb where username=@username order by leavefrom desc", con);
-                    cmd.Parameters.AddWithValue("@username", Session["UserID"].ToString());
+                    cmd.Parameters.AddWithValue("@username", Convert.ToString(Session["UserID"]));
                     con.Open();
                     SqlDataAdapter ad = new SqlDataAdapter(cmd);
                     DataTable dt = new DataTable();

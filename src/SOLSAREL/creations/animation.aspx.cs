@@ -26,7 +26,7 @@ namespace _SOLSAREL.creations
                 using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand mycmd = new SqlCommand(" select * from mbschedule where sname = @name order by sshots desc ", mycon);
-                    mycmd.Parameters.AddWithValue("@name", Session["UserID"].ToString());
+                    mycmd.Parameters.AddWithValue("@name", Convert.ToString(Session["UserID"]));
                     mycon.Open();
                     SqlDataAdapter dataAdapter = new SqlDataAdapter(mycmd);
                     DataTable dataTable = new DataTable();

@@ -12,7 +12,7 @@ namespace _SOLSAREL.creations
         {
             if (!this.Page.IsPostBack)
             {
-                Label1.Text = Session["UserID"].ToString();
+                Label1.Text = Convert.ToString(Session["UserID"]);
                 datedisplay();
             }
 

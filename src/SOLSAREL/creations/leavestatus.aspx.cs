@@ -26,7 +26,7 @@ namespace _SOLSAREL.creations
                 using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand mycmd = new SqlCommand("select top 30 * from leavedb where username=@username order by leavefrom desc", mycon);
-                    mycmd.Parameters.AddWithValue("@username", Session["UserID"].ToString());
+                    mycmd.Parameters.AddWithValue("@username", Convert.ToString(Session["UserID"]));
                     mycon.Open();
                     SqlDataAdapter dataAdapter = new SqlDataAdapter(mycmd);
                     DataTable dataTable = new DataTable();

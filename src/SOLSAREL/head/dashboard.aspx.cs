@@ -13,7 +13,7 @@ namespace _SOLSAREL.head
         {
             if (!Page.IsPostBack)
             {
-                Label1.Text = Session["UserID"].ToString();
+                Label1.Text = Convert.ToString(Session["UserID"]);
                 datedisplay();
             }
         }

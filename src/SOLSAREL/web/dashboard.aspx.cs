@@ -11,7 +11,7 @@ namespace _SOLSAREL.web
         {
             if (!Page.IsPostBack)
             {
-                Label1.Text = Session["UserID"].ToString();
+                Label1.Text = Convert.ToString(Session["UserID"]);
                 datedisplay();
             }
         }

@@ -26,7 +26,7 @@ namespace _SOLSAREL.web
                 using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     SqlCommand cmd = new SqlCommand("select top 30 * from leavedb where username=@username order by leavefrom desc", cn);
-                    cmd.Parameters.AddWithValue("@username", Session["UserID"].ToString());
+                    cmd.Parameters.AddWithValue("@username", Convert.ToString(Session["UserID"]));
                     cn.Open();
                     SqlDataAdapter da=new SqlDataAdapter(cmd);
                     DataTable dt = new DataTable();
