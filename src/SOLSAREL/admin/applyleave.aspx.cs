@@ -48,6 +48,7 @@ namespace _SOLSAREL.admin
                 {
                     lblmsg.Text = "";
                     type.Enabled = true;
+                    RequiredFieldValidator6.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -130,7 +131,20 @@ namespace _SOLSAREL.admin
 
             System.Net.NetworkCredential networkCredential = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
             smtp.Credentials = networkCredential;
-            smtp.Send(message);
+            try
+            {
+                smtp.Send(message);
+            }
+            catch (SmtpException ex)
+            {
+                // The leave is stored already: a notification that can't go out doesn't undo it.
+                ErrorLog.Write(ex);
+            }
+            finally
+            {
+                message.Dispose();
+                smtp.Dispose();
+            }
         }
     }
 }

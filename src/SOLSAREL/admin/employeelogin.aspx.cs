@@ -115,6 +115,10 @@ namespace _SOLSAREL.admin
 
         protected void btnUpdate_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid)
+            {
+                return;
+            }
             try
             {
                 using (SqlConnection con = new SqlConnection(DBCall))
@@ -124,13 +128,13 @@ namespace _SOLSAREL.admin
                     cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@id", txtId.Text);
                     con.Open();
-                    cmd.ExecuteNonQuery();
+                    int updated = cmd.ExecuteNonQuery();
                     con.Close();
                     txtId.Text = "";
                     txtPassword.Text = "";
                     txtCfmpassword.Text = "";
-                    lblMsg.Text = "Successfully Updated - " + id;
-                    lblMsg.ForeColor = Color.Green;
+                    lblMsg.Text = updated > 0 ? "Successfully Updated - " + id : "No employee with ID - " + id;
+                    lblMsg.ForeColor = updated > 0 ? Color.Green : Color.Red;
 
                 }
 

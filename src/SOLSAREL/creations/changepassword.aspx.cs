@@ -19,6 +19,10 @@ namespace _SOLSAREL.creations
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid)
+            {
+                return;
+            }
             try
             {
                 using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))

@@ -51,6 +51,7 @@ namespace _SOLSAREL.creationsadmin
                 {
                     lblmsg.Text = "";
                     type.Enabled = true;
+                    RequiredFieldValidator6.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -133,7 +134,20 @@ namespace _SOLSAREL.creationsadmin
             SmtpClient smtp = new SmtpClient();
             NetworkCredential NetworkCred = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
             smtp.Credentials = NetworkCred;
-            smtp.Send(mail);
+            try
+            {
+                smtp.Send(mail);
+            }
+            catch (SmtpException ex)
+            {
+                // The leave is stored already: a notification that can't go out doesn't undo it.
+                ErrorLog.Write(ex);
+            }
+            finally
+            {
+                mail.Dispose();
+                smtp.Dispose();
+            }
         }
     }
 }

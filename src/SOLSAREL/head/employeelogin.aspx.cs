@@ -116,6 +116,10 @@ namespace _SOLSAREL.head
 
         protected void btnUpdate_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid)
+            {
+                return;
+            }
             try
             {
                 using (SqlConnection cn = new SqlConnection(DBCall))
@@ -124,14 +128,14 @@ namespace _SOLSAREL.head
                     cmd.Parameters.AddWithValue("@password", PasswordHash.Hash(txtPassword.Text));
                     cmd.Parameters.AddWithValue("@id", txtId.Text);
                     cn.Open();
-                    cmd.ExecuteNonQuery();
+                    int updated = cmd.ExecuteNonQuery();
                     cn.Close();
                     string updatedId = txtId.Text;
                     txtId.Text = "";
                     txtPassword.Text = "";
                     txtCfmpassword.Text = "";
-                    lblMsg.Text = "Successfully Updated - "+updatedId;
-                    lblMsg.ForeColor = Color.Green;
+                    lblMsg.Text = updated > 0 ? "Successfully Updated - "+updatedId : "No employee with ID - " + updatedId;
+                    lblMsg.ForeColor = updated > 0 ? Color.Green : Color.Red;
                 }
             }
             catch (Exception ex)

@@ -45,6 +45,7 @@ namespace _SOLSAREL.web
                 {
                     lblmsg.Text = "";
                     type.Enabled = true;
+                    RequiredFieldValidator6.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -119,7 +120,20 @@ namespace _SOLSAREL.web
             SmtpClient smtp = new SmtpClient();
             NetworkCredential NetworkCred = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD"); 
             smtp.Credentials = NetworkCred;
-            smtp.Send(mm);
+            try
+            {
+                smtp.Send(mm);
+            }
+            catch (SmtpException ex)
+            {
+                // The leave is stored already: a notification that can't go out doesn't undo it.
+                ErrorLog.Write(ex);
+            }
+            finally
+            {
+                mm.Dispose();
+                smtp.Dispose();
+            }
         }
     }
 }
