@@ -66,11 +66,11 @@ namespace _SOLSAREL.creationsadmin
         {
             try
             {
-                using (SqlConnection myccon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
+                using (SqlConnection mycon = new SqlConnection(ConfigurationManager.ConnectionStrings["dbconnection"].ConnectionString))
                 {
                     if (Convert.ToDateTime(leaveFrom.Text).Subtract(DateTime.Now).TotalHours < 24)
                     {
-                        SqlCommand mycmd = new SqlCommand("insert into leavedb values(@username,@leavefrom,@leaveto,@leavetype,@days,@reason,@report,@status,@applyon)", myccon);
+                        SqlCommand mycmd = new SqlCommand("insert into leavedb values(@username,@leavefrom,@leaveto,@leavetype,@days,@reason,@report,@status,@applyon)", mycon);
                         mycmd.Parameters.AddWithValue("@username", username.Text);
                         mycmd.Parameters.AddWithValue("@leavefrom", leaveFrom.Text);
                         mycmd.Parameters.AddWithValue("@leaveto", leaveTo.Text);
@@ -81,9 +81,9 @@ namespace _SOLSAREL.creationsadmin
                         mycmd.Parameters.AddWithValue("@status", "Processing");
                         mycmd.Parameters.AddWithValue("@applyon",HiddenField1.Value);
 
-                        myccon.Open();
+                        mycon.Open();
                         mycmd.ExecuteNonQuery();
-                        myccon.Close();
+                        mycon.Close();
 
                         leavenotify();
 
@@ -91,7 +91,7 @@ namespace _SOLSAREL.creationsadmin
                     }
                     else
                     {
-                        SqlCommand mycmd = new SqlCommand("insert into leavedb values(@username,@leavefrom,@leaveto,@leavetype,@days,@reason,@report,@status,@applyon)", myccon);
+                        SqlCommand mycmd = new SqlCommand("insert into leavedb values(@username,@leavefrom,@leaveto,@leavetype,@days,@reason,@report,@status,@applyon)", mycon);
                         mycmd.Parameters.AddWithValue("@username", username.Text);
                         mycmd.Parameters.AddWithValue("@leavefrom", leaveFrom.Text);
                         mycmd.Parameters.AddWithValue("@leaveto", leaveTo.Text);
@@ -102,9 +102,9 @@ namespace _SOLSAREL.creationsadmin
                         mycmd.Parameters.AddWithValue("@status", "Processing");
                         mycmd.Parameters.AddWithValue("@applyon",HiddenField1.Value);
 
-                        myccon.Open();
+                        mycon.Open();
                         mycmd.ExecuteNonQuery();
-                        myccon.Close();
+                        mycon.Close();
 
                         leavenotify();
 

@@ -51,17 +51,17 @@ namespace _SOLSAREL.head
             int ID = Convert.ToInt32(((Button)sender).CommandArgument);
 
 
-            using (SqlConnection myccon = new SqlConnection(dbcall))
+            using (SqlConnection mycon = new SqlConnection(dbcall))
             {
-                using (SqlCommand mycmd = new SqlCommand("update leavedb set status=@status  where id=@id", myccon))
+                using (SqlCommand mycmd = new SqlCommand("update leavedb set status=@status  where id=@id", mycon))
                 {
                     mycmd.CommandType = CommandType.Text;
                     mycmd.Parameters.AddWithValue("@id", ID);
                     mycmd.Parameters.AddWithValue("@status", "Approved");
-                    mycmd.Connection = myccon;
-                    myccon.Open();
+                    mycmd.Connection = mycon;
+                    mycon.Open();
                     mycmd.ExecuteNonQuery();
-                    myccon.Close();
+                    mycon.Close();
                 }
                 Response.Redirect("requestleaves.aspx");
 
@@ -73,17 +73,17 @@ namespace _SOLSAREL.head
             int ID = Convert.ToInt32(((Button)sender).CommandArgument);
 
 
-            using (SqlConnection myccon = new SqlConnection(dbcall))
+            using (SqlConnection mycon = new SqlConnection(dbcall))
             {
-                using (SqlCommand mycmd = new SqlCommand("update leavedb set status=@status  where id=@id", myccon))
+                using (SqlCommand mycmd = new SqlCommand("update leavedb set status=@status  where id=@id", mycon))
                 {
                     mycmd.CommandType = CommandType.Text;
                     mycmd.Parameters.AddWithValue("@id", ID);
                     mycmd.Parameters.AddWithValue("@status", "Cancel");
-                    mycmd.Connection = myccon;
-                    myccon.Open();
+                    mycmd.Connection = mycon;
+                    mycon.Open();
                     mycmd.ExecuteNonQuery();
-                    myccon.Close();
+                    mycon.Close();
                 }
                 Response.Redirect("requestleaves.aspx");
 
