@@ -11,8 +11,8 @@ namespace _SOLSAREL
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            DateTime DateTime = DateTime.UtcNow;
-            var timezoneNow = DateTime.AddHours(5.5);
+            DateTime utcDate = DateTime.UtcNow;
+            var timezoneNow = utcDate.AddHours(5.5);
             datenow.Text = timezoneNow.ToString("dd-MMM-yyyy HH:mm");
             string ipAddress1 = String.Empty;
             ipAddress1 = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];

@@ -24,8 +24,8 @@ namespace _SOLSAREL.web
                 {
                     Response.Redirect("~/login.aspx");
                 }
-                DateTime DateTime = DateTime.UtcNow;
-                var timezoneNow = DateTime.AddHours(5.5);
+                DateTime utcDate = DateTime.UtcNow;
+                var timezoneNow = utcDate.AddHours(5.5);
                 HiddenField1.Value = timezoneNow.ToString("dd-MMM-yyyy HH:mm");
             }
         }

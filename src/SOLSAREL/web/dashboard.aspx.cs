@@ -17,8 +17,8 @@ namespace _SOLSAREL.web
         }
         private void datedisplay()
         {
-            DateTime DateTime = DateTime.UtcNow;
-            var timezoneNow = DateTime.AddHours(5.5);
+            DateTime utcDate = DateTime.UtcNow;
+            var timezoneNow = utcDate.AddHours(5.5);
             date.Text = timezoneNow.ToString("dd MMM yyyy");
         }
     }
