@@ -24,37 +24,36 @@ namespace _SOLSAREL
                 {
                     SqlCommand cmd = new SqlCommand("select department,password from login where username=@UserName", cn);
                     cmd.Parameters.AddWithValue("@UserName", txtUsername.Text);
-                    SqlDataAdapter sda = new SqlDataAdapter(cmd);
                     cn.Open();
-                    SqlDataReader dt = cmd.ExecuteReader();
+                    SqlDataReader dr = cmd.ExecuteReader();
 
-                    if (!dt.Read() || !PasswordHash.Verify(txtPassword.Text, dt[1].ToString()))
+                    if (!dr.Read() || !PasswordHash.Verify(txtPassword.Text, dr[1].ToString()))
                     {
                         Label1.Text = "Invalid Details....!!";
                     }
                     else
                     {
-                        if (dt[0].ToString() == "Creations")
+                        if (dr[0].ToString() == "Creations")
                         {
                             Session["UserID"] = txtUsername.Text;
                             Response.Redirect("creations/dashboard.aspx?a=" + txtUsername.Text);
                         }
-                        else if (dt[0].ToString() == "Web World")
+                        else if (dr[0].ToString() == "Web World")
                         {
                             Session["UserID"] = txtUsername.Text;
                             Response.Redirect("web/dashboard.aspx?a=" + txtUsername.Text);
                         }
-                        else if (dt[0].ToString() == "Head")
+                        else if (dr[0].ToString() == "Head")
                         {
                             Session["UserID"] = txtUsername.Text;
                             Response.Redirect("head/dashboard.aspx?a=" + txtUsername.Text);
                         }
-                        else if (dt[0].ToString() == "Admin")
+                        else if (dr[0].ToString() == "Admin")
                         {
                             Session["UserID"] = txtUsername.Text;
                             Response.Redirect("admin/dashboard.aspx?a=" + txtUsername.Text);
                         }
-                        else if (dt[0].ToString() == "Admin Creations")
+                        else if (dr[0].ToString() == "Admin Creations")
                         {
                             Session["UserID"] = txtUsername.Text;
                             Response.Redirect("creationsadmin/dashboard.aspx?a=" + txtUsername.Text);
