@@ -14,13 +14,12 @@ namespace _SOLSAREL
             DateTime utcDate = DateTime.UtcNow;
             var timezoneNow = utcDate.AddHours(5.5);
             datenow.Text = timezoneNow.ToString("dd-MMM-yyyy HH:mm");
-            string ipAddress1 = String.Empty;
-            ipAddress1 = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
-            if (String.IsNullOrEmpty(ipAddress1))
+            string ipAddress = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+            if (String.IsNullOrEmpty(ipAddress))
             {
-                ipAddress1 = Request.ServerVariables["REMOTE_ADDR"];
+                ipAddress = Request.ServerVariables["REMOTE_ADDR"];
             }
-            lblIP.Text = ipAddress1;
+            lblIP.Text = ipAddress;
         }
 
         protected void btnSubmit_Click(object sender, EventArgs e)
