@@ -29,7 +29,7 @@ namespace _SOLSAREL.admin
                 {
                     SqlCommand cmd = new SqlCommand("select * from leavedb where username=@name and month(leavefrom)=@from and status='Approved'", con);
                     cmd.Parameters.AddWithValue("@name", DropDownList1.SelectedItem.ToString());
-                    cmd.Parameters.AddWithValue("@from", dropDate.SelectedValue.ToString());
+                    cmd.Parameters.AddWithValue("@from", dropDate.SelectedValue);
                     con.Open();
                     SqlDataAdapter ad = new SqlDataAdapter(cmd);
                     DataTable dt = new DataTable();
