@@ -131,20 +131,7 @@ namespace _SOLSAREL.admin
 
             System.Net.NetworkCredential networkCredential = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
             smtp.Credentials = networkCredential;
-            try
-            {
-                smtp.Send(message);
-            }
-            catch (SmtpException ex)
-            {
-                // The leave is stored already: a notification that can't go out doesn't undo it.
-                ErrorLog.Write(ex);
-            }
-            finally
-            {
-                message.Dispose();
-                smtp.Dispose();
-            }
+            LeaveMail.Send(smtp, message);
         }
     }
 }

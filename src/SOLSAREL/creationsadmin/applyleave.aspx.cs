@@ -134,20 +134,7 @@ namespace _SOLSAREL.creationsadmin
             SmtpClient smtp = new SmtpClient();
             NetworkCredential NetworkCred = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
             smtp.Credentials = NetworkCred;
-            try
-            {
-                smtp.Send(mail);
-            }
-            catch (SmtpException ex)
-            {
-                // The leave is stored already: a notification that can't go out doesn't undo it.
-                ErrorLog.Write(ex);
-            }
-            finally
-            {
-                mail.Dispose();
-                smtp.Dispose();
-            }
+            LeaveMail.Send(smtp, mail);
         }
     }
 }

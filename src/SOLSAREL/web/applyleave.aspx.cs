@@ -120,20 +120,7 @@ namespace _SOLSAREL.web
             SmtpClient smtp = new SmtpClient();
             NetworkCredential NetworkCred = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD"); 
             smtp.Credentials = NetworkCred;
-            try
-            {
-                smtp.Send(mm);
-            }
-            catch (SmtpException ex)
-            {
-                // The leave is stored already: a notification that can't go out doesn't undo it.
-                ErrorLog.Write(ex);
-            }
-            finally
-            {
-                mm.Dispose();
-                smtp.Dispose();
-            }
+            LeaveMail.Send(smtp, mm);
         }
     }
 }
